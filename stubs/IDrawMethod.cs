@@ -1,0 +1,11 @@
+// Stand-in for the host program that loads draw-method plug-ins.
+using System;
+using System.Collections.Generic;
+
+namespace MainFormWithIterface
+{
+    public interface IDrawMethod
+    {
+        (string[], Action<Dictionary<string, string>, Dictionary<string, double>, List<ulong>>) DrawMethod();
+    }
+}
