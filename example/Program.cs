@@ -1,4 +1,3 @@
-using MainFormWithIterface;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,7 +7,7 @@ public class Program
 {
     public static void Main(string[] args)
     {
-        var (names, draw) = ((IDrawMethod)new DrawMethod_UT_Y_CT_N.DrawMethod_UT_Y_CT_N()).DrawMethod();
+        var (names, draw) = new DrawMethod_UT_Y_CT_N.DrawMethod_UT_Y_CT_N().DrawMethod();
         if (!names.Contains(args[0]))
         {
             Console.WriteLine($"{args[0]}: not a draw method of this plug-in");
